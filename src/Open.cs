@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class Open : MonoBehaviour 
+{
+    
+    
+
+    private void Update()
+    {
+        
+    }
+
+
+}
