@@ -1145,37 +1145,37 @@ public class Seven_three : MonoBehaviour
         startATxt.text = "";
         endATxt.text = "";
         kpdTxt.text = "";
-        //Text to double
-        speed = System.Convert.ToDouble(speedTxt.text);
-        distance = System.Convert.ToDouble(speedTxt.text);
-        time = System.Convert.ToDouble(speedTxt.text);
+        //Stored values back to their start
+        speed = 0;
+        distance = 0;
+        time = 0;
 
-        g = System.Convert.ToDouble(speedTxt.text);
-        F = System.Convert.ToDouble(speedTxt.text);
-        A = System.Convert.ToDouble(speedTxt.text);
-        m = System.Convert.ToDouble(speedTxt.text);
+        g = 10;
+        F = 0;
+        A = 0;
+        m = 0;
         // 2 page numbers
-        N = System.Convert.ToDouble(speedTxt.text);
-        t2 = System.Convert.ToDouble(speedTxt.text);
-        A2 = System.Convert.ToDouble(speedTxt.text);
+        N = 0;
+        t2 = 0;
+        A2 = 0;
 
-        g2 = System.Convert.ToDouble(speedTxt.text);
-        F2 = System.Convert.ToDouble(speedTxt.text);
-        l = System.Convert.ToDouble(speedTxt.text);
-        m2 = System.Convert.ToDouble(speedTxt.text);
-        M = System.Convert.ToDouble(speedTxt.text);
+        g2 = 10;
+        F2 = 0;
+        l = 0;
+        m2 = 0;
+        M = 0;
         // 3 page numbers
-        g3 = System.Convert.ToDouble(speedTxt.text);
-        F3 = System.Convert.ToDouble(speedTxt.text);
-        A3 = System.Convert.ToDouble(speedTxt.text);
-        Ep = System.Convert.ToDouble(speedTxt.text);
-        Ek = System.Convert.ToDouble(speedTxt.text);
-        h3 = System.Convert.ToDouble(speedTxt.text);
-        U3 = System.Convert.ToDouble(speedTxt.text);
-        m3 = System.Convert.ToDouble(speedTxt.text);
+        g3 = 10;
+        F3 = 0;
+        A3 = 0;
+        Ep = 0;
+        Ek = 0;
+        h3 = 0;
+        U3 = 0;
+        m3 = 0;
         //4 page numbers
-        startA = System.Convert.ToDouble(speedTxt.text);
-        endA = System.Convert.ToDouble(speedTxt.text);
-        kpd = System.Convert.ToDouble(speedTxt.text);
+        startA = 0;
+        endA = 0;
+        kpd = 0;
     }
 }

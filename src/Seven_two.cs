@@ -2360,27 +2360,27 @@ public class Seven_two  : MonoBehaviour {
         // g must be reset together with gTxt, because later checks compare the field with this
         // stored value.
         g = 10;
-        h = Convert.ToDouble(hTxt.text);
-        a = Convert.ToDouble(hTxt.text);
-        b = Convert.ToDouble(hTxt.text);
-        c = Convert.ToDouble(hTxt.text);
-        a2 = Convert.ToDouble(hTxt.text);
-        b2 = Convert.ToDouble(hTxt.text);
-        h2 = Convert.ToDouble(hTxt.text);
-        V = Convert.ToDouble(hTxt.text);
-        S = Convert.ToDouble(hTxt.text);
-        V2 = Convert.ToDouble(hTxt.text);
-        S2 = Convert.ToDouble(hTxt.text);
-        softPress = Convert.ToDouble(hTxt.text);        
-        hardPress = Convert.ToDouble(hTxt.text);
-        Fa = Convert.ToDouble(hTxt.text);
-        F = Convert.ToDouble(hTxt.text);
-        p = Convert.ToDouble(hTxt.text);
-        m = Convert.ToDouble(hTxt.text);
-        mmrtst = Convert.ToDouble(hTxt.text);
-        p2 = Convert.ToDouble(hTxt.text);
-        V3 = Convert.ToDouble(hTxt.text);
-        pressure = Convert.ToDouble(hTxt.text);
+        h = 0;
+        a = 0;
+        b = 0;
+        c = 0;
+        a2 = 0;
+        b2 = 0;
+        h2 = 0;
+        V = 0;
+        S = 0;
+        V2 = 0;
+        S2 = 0;
+        softPress = 0;        
+        hardPress = 0;
+        Fa = 0;
+        F = 0;
+        p = 0;
+        m = 0;
+        mmrtst = 0;
+        p2 = 0;
+        V3 = 0;
+        pressure = 0;
 
     }
 }
