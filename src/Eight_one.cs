@@ -146,6 +146,7 @@ public class Eight_one : MonoBehaviour
                 // 41.9999981. This rule only runs while QD is empty, and it does not flag bad text
                 // in the Qk field.
                 QD = Qk * 4.2f;
+                QDTxt.text = QD.ToString();
             }
 
             if (QDTxt.text != "" && cTxt.text != "" && t1Txt.text != "" && t2Txt.text != "" && mTxt.text == "")
@@ -265,7 +266,7 @@ public class Eight_one : MonoBehaviour
             }
 
 
-            if (QDTxt.text != QDTxt.text && cTxt.text != "" && t1Txt.text != "" && t2Txt.text != "" && mTxt.text != "")
+            if (QDTxt.text != QD.ToString() && cTxt.text != "" && t1Txt.text != "" && t2Txt.text != "" && mTxt.text != "")
             {
                 if (double.TryParse(QDTxt.text, out QD))
                 {
@@ -836,9 +837,9 @@ public class Eight_one : MonoBehaviour
             {
                 if (double.TryParse(Q1Txt.text, out Q1) && double.TryParse(ATxt.text, out A))
                 {
-                    // This solves for Q2 as A − Q1, not as the difference used above. For example,
-                    // A = 40 and Q1 = 100 give Q2 = −60.
-                    Q2 = A - Q1;
+                    // Q2 = Q1 − A, the difference used above. For example, A = 40 and Q1 = 100
+                    // give Q2 = 60.
+                    Q2 = Q1 - A;
                     Q2Txt.text = Q2.ToString();
                 }
 
@@ -853,8 +854,8 @@ public class Eight_one : MonoBehaviour
             {
                 if (double.TryParse(Q2Txt.text, out Q2) && double.TryParse(ATxt.text, out A))
                 {
-                    // Q1 = A − Q2. For example, A = 40 and Q2 = 60 give Q1 = −20.
-                    Q1 = A - Q2;
+                    // Q1 = A + Q2. For example, A = 40 and Q2 = 60 give Q1 = 100.
+                    Q1 = A + Q2;
                     Q1Txt.text = Q1.ToString();
                 }
 
@@ -895,7 +896,7 @@ public class Eight_one : MonoBehaviour
                 if (double.TryParse(ATxt.text, out A))
                 {
                     // This rule uses the cached Q1 rather than re-reading the Q1 field.
-                    Q2 = A - Q1;
+                    Q2 = Q1 - A;
                     Q2Txt.text = Q2.ToString();
                 }
 
@@ -911,7 +912,7 @@ public class Eight_one : MonoBehaviour
                 if (double.TryParse(Q2Txt.text, out Q2))
                 {
                     // This rule uses the cached A rather than re-reading the A field.
-                    Q1 = A - Q2;
+                    Q1 = A + Q2;
                     Q1Txt.text = Q1.ToString();
                 }
 

@@ -92,14 +92,14 @@ public class Eight_two : MonoBehaviour
 
         if (CrossPlatformInputManager.GetButtonDown("Check"))
         {
-            // The first group uses I, q and t and follows the formulas below as written, with t =
-            // I / q and I = q * t. Example: I 6 and q 2 give t = 3.
+            // The first group uses I, q and t and follows I = q / t, so t = q / I and q = I * t.
+            // Example: I 2 and q 10 give t = 5.
             if (ITxt.text != "" && qTxt.text != "" && tTxt.text == "")
             {
                 //t form
                 if (double.TryParse(ITxt.text, out I) == true && double.TryParse(qTxt.text, out q) == true)
                 {
-                    t = I / q;
+                    t = q / I;
                     tTxt.text = t.ToString();
                 }
                 else
@@ -114,7 +114,7 @@ public class Eight_two : MonoBehaviour
                 //I form
                 if (double.TryParse(tTxt.text, out t) == true && double.TryParse(qTxt.text, out q) == true)
                 {
-                    I = q * t;
+                    I = q / t;
                     ITxt.text = I.ToString();
                 }
                 else
@@ -129,7 +129,7 @@ public class Eight_two : MonoBehaviour
                 //q form
                 if (double.TryParse(tTxt.text, out t) == true && double.TryParse(ITxt.text, out I) == true)
                 {
-                    q = I / t;
+                    q = I * t;
                     qTxt.text = q.ToString();
                 }
                 else
@@ -147,7 +147,7 @@ public class Eight_two : MonoBehaviour
                 //t iперемен I
                 if (double.TryParse(ITxt.text, out I) == true)
                 {
-                    t = I / q;
+                    t = q / I;
                     tTxt.text = t.ToString();
                 }
                 else
@@ -162,7 +162,7 @@ public class Eight_two : MonoBehaviour
                 //I иперemen q
                 if (double.TryParse(qTxt.text, out q) == true)
                 {
-                    I = q * t;
+                    I = q / t;
                     ITxt.text = I.ToString();
                 }
                 else
@@ -177,7 +177,7 @@ public class Eight_two : MonoBehaviour
                 //q iперемен t
                 if (double.TryParse(tTxt.text, out t) == true)
                 {
-                    q = I / t;
+                    q = I * t;
                     qTxt.text = q.ToString();
                 }
                 else

@@ -440,7 +440,7 @@ public class Seven_one : MonoBehaviour
                 if(Double.TryParse(weight2Txt.text, out weight) && Double.TryParse(mass2Txt.text, out mass))
                 {
                     weight = Convert.ToDouble(weight2Txt.text);
-                    mass = Convert.ToDouble(massTxt.text);
+                    mass = Convert.ToDouble(mass2Txt.text);
                     Fтяж = weight;
                     g = weight / mass;
                     gTxt.text = g.ToString();
@@ -1103,7 +1103,7 @@ public class Seven_one : MonoBehaviour
             // Volume is found from mass and density, with g read from its box.
             if(densityTxt.text != "" && volumeTxt.text == "" && massTxt.text != "" && gTxt.text != "")
             {
-                if(Double.TryParse(gTxt.text, out g) && Double.TryParse(volumeTxt.text, out V) && Double.TryParse(densityTxt.text, out density))
+                if(Double.TryParse(gTxt.text, out g) && Double.TryParse(massTxt.text, out mass) && Double.TryParse(densityTxt.text, out density))
                 {
                     mass = Convert.ToDouble(massTxt.text);
                     density = Convert.ToDouble(densityTxt.text);
@@ -1273,7 +1273,7 @@ public class Seven_one : MonoBehaviour
             }
             // Rules that react to a field which is filled but no longer matches its stored value.
             // Each one rebuilds the dependent quantities from the field that was changed.
-            if(densityTxt.text != V.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text == "")
+            if(densityTxt.text != density.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text == "")
             {
                 if(Double.TryParse(massTxt.text, out mass) && Double.TryParse(densityTxt.text, out density) && Double.TryParse(volumeTxt.text, out V))
                 {
@@ -1345,7 +1345,7 @@ public class Seven_one : MonoBehaviour
                 }
             }
             // This is the edited-density rule with g read from its box.
-            if(densityTxt.text != V.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text != "")
+            if(densityTxt.text != density.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text != "")
             {
                 if(Double.TryParse(densityTxt.text, out density))
                 {
@@ -1419,7 +1419,7 @@ public class Seven_one : MonoBehaviour
                     error = true;
                 } 
             }            
-            if(densityTxt.text != V.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text == "")
+            if(densityTxt.text != density.ToString() && volumeTxt.text != "" && massTxt.text != "" && gTxt.text == "")
             {
                 if(Double.TryParse(densityTxt.text, out density))
                 {
@@ -1596,7 +1596,7 @@ public class Seven_one : MonoBehaviour
                 {
                     startl = Convert.ToDouble(startlTxt.text);
                     l = Convert.ToDouble(lTxt.text);
-                    endl = l - startl;
+                    endl = startl + l;
                     endlTxt.text = endl.ToString();
                 }
                 else
@@ -1612,8 +1612,8 @@ public class Seven_one : MonoBehaviour
                 if(Double.TryParse(endlTxt.text, out endl) && Double.TryParse(lTxt.text, out l))
                 {
                     endl = Convert.ToDouble(endlTxt.text);
-                    l = Convert.ToDouble(endlTxt.text);
-                    startl = l - endl;
+                    l = Convert.ToDouble(lTxt.text);
+                    startl = endl - l;
                     startlTxt.text = startl.ToString();
                 }
                 else
@@ -1628,9 +1628,9 @@ public class Seven_one : MonoBehaviour
             {
                 if(Double.TryParse(endlTxt.text, out endl) && Double.TryParse(lTxt.text, out l))
                 {
-                    endl = Convert.ToDouble(startlTxt.text);
+                    endl = Convert.ToDouble(endlTxt.text);
                     startl = Convert.ToDouble(startlTxt.text);
-                    l = startl - endl;
+                    l = endl - startl;
                     lTxt.text = l.ToString();
                 }
                 else
@@ -1646,9 +1646,9 @@ public class Seven_one : MonoBehaviour
             {
                 if(Double.TryParse(lTxt.text, out l))
                 {
-                    endl = Convert.ToDouble(startlTxt.text);
-                    l = Convert.ToDouble(endlTxt.text);
-                    startl = l - endl;
+                    endl = Convert.ToDouble(endlTxt.text);
+                    l = Convert.ToDouble(lTxt.text);
+                    startl = endl - l;
                     startlTxt.text = startl.ToString();
                 }
                 else

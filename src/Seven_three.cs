@@ -385,13 +385,13 @@ public class Seven_three : MonoBehaviour
                 }
             }
 
-            // Work group on page 1: A = F * speed. Because this block follows the force and motion
-            // blocks, it uses the F and speed they may have just written.
-            if (ATxt.text == "" && FTxt.text != "" && speedTxt.text != "")
+            // Work group on page 1: A = F * distance. Because this block follows the force and
+            // motion blocks, it uses the F and distance they may have just written.
+            if (ATxt.text == "" && FTxt.text != "" && distanceTxt.text != "")
             {
-                if (double.TryParse(FTxt.text, out F) == true && double.TryParse(speedTxt.text, out speed) == true)
+                if (double.TryParse(FTxt.text, out F) == true && double.TryParse(distanceTxt.text, out distance) == true)
                 {
-                    A = F * speed;
+                    A = F * distance;
                     ATxt.text = A.ToString();
                 }
                 else
@@ -401,13 +401,13 @@ public class Seven_three : MonoBehaviour
                     error = true;
                 }
             }
-            // F = A / speed. This writes into FTxt, which the force/mass group reads on the next
+            // F = A / distance. This writes into FTxt, which the force/mass group reads on the next
             // press.
-            if (ATxt.text != "" && FTxt.text == "" && speedTxt.text != "")
+            if (ATxt.text != "" && FTxt.text == "" && distanceTxt.text != "")
             {
-                if (double.TryParse(ATxt.text, out A) == true && double.TryParse(speedTxt.text, out speed) == true)
+                if (double.TryParse(ATxt.text, out A) == true && double.TryParse(distanceTxt.text, out distance) == true)
                 {
-                    F = A / speed;
+                    F = A / distance;
                     FTxt.text = F.ToString();
                 }
                 else
@@ -417,14 +417,14 @@ public class Seven_three : MonoBehaviour
                     error = true;
                 }
             }
-            // speed = A / F. This writes into speedTxt, which the motion group reads on the next
-            // press.
-            if (ATxt.text != "" && FTxt.text != "" && speedTxt.text == "")
+            // distance = A / F. This writes into distanceTxt, which the motion group reads on the
+            // next press.
+            if (ATxt.text != "" && FTxt.text != "" && distanceTxt.text == "")
             {
                 if (double.TryParse(ATxt.text, out A) == true && double.TryParse(FTxt.text, out F) == true)
                 {
-                    speed = A / F;
-                    speedTxt.text = speed.ToString();
+                    distance = A / F;
+                    distanceTxt.text = distance.ToString();
                 }
                 else
                 {
@@ -433,12 +433,12 @@ public class Seven_three : MonoBehaviour
                     error = true;
                 }
             }
-            // Changed F with all three filled: A is recomputed from the stored speed.
-            if (ATxt.text != "" && FTxt.text != F.ToString() && speedTxt.text != "")
+            // Changed F with all three filled: A is recomputed from the stored distance.
+            if (ATxt.text != "" && FTxt.text != F.ToString() && distanceTxt.text != "")
             {
                 if (double.TryParse(FTxt.text, out F) == true)
                 {
-                    A = F * speed;
+                    A = F * distance;
                     ATxt.text = A.ToString();
                 }
                 else
@@ -448,12 +448,12 @@ public class Seven_three : MonoBehaviour
                     error = true;
                 }
             }
-            // Changed speed: F is recomputed from the stored A.
-            if (ATxt.text != "" && FTxt.text != "" && speedTxt.text != speed.ToString())
+            // Changed distance: F is recomputed from the stored A.
+            if (ATxt.text != "" && FTxt.text != "" && distanceTxt.text != distance.ToString())
             {
-                if (double.TryParse(speedTxt.text, out speed) == true)
+                if (double.TryParse(distanceTxt.text, out distance) == true)
                 {
-                    F = A / speed;
+                    F = A / distance;
                     FTxt.text = F.ToString();
                 }
                 else
@@ -463,13 +463,13 @@ public class Seven_three : MonoBehaviour
                     error = true;
                 }
             }
-            // Changed A: speed is recomputed from the stored F.
-            if (ATxt.text != A.ToString() && FTxt.text != "" && speedTxt.text != "")
+            // Changed A: distance is recomputed from the stored F.
+            if (ATxt.text != A.ToString() && FTxt.text != "" && distanceTxt.text != "")
             {
                 if (double.TryParse(ATxt.text, out A) == true)
                 {
-                    speed = A / F;
-                    speedTxt.text = speed.ToString();
+                    distance = A / F;
+                    distanceTxt.text = distance.ToString();
                 }
                 else
                 {

@@ -1301,13 +1301,12 @@ public class Seven_two  : MonoBehaviour {
                 gTxt.text = g.ToString();
                 hTxt.text = h.ToString();
             }
-            // This rule sets g to 10 whatever is in the g field, then writes it back. That
-            // replaces any g the pupil typed.
-            if (softPressTxt.text != "" && gTxt.text != "" && hTxt.text != h.ToString() && pTxt.text != "")
+            // The depth was edited, so the pressure is solved again as p = ρ·g·h with the g field.
+            if (softPressTxt.text != "" && gTxt.text != "" && hTxt.text != "" && hTxt.text != h.ToString() && pTxt.text != "")
             {
 
                 h = Convert.ToDouble(hTxt.text);
-                g = 10;
+                g = Convert.ToDouble(gTxt.text);
                 p = Convert.ToDouble(pTxt.text);
                 softPress = h * g * p;
                 gTxt.text = g.ToString();
@@ -1952,8 +1951,8 @@ public class Seven_two  : MonoBehaviour {
                 }
             }
             // Density from mass and volume: ρ = m / V. The g field is used only when it is filled;
-            // otherwise the stored g is kept. h here holds the value from the last liquid-pressure
-            // rule, not a fresh read of hTxt.
+            // otherwise the stored g is kept. The liquid pressure is then p = ρ·g·h, with h read
+            // from hTxt.
             if (V2Txt.text != "" && mTxt.text != "" && pTxt.text == "" && hTxt.text != "")
             {
                 if ((double.TryParse(V2Txt.text, out V2)) && (double.TryParse(mTxt.text, out m)))
@@ -1965,7 +1964,8 @@ public class Seven_two  : MonoBehaviour {
                     {
                         g = Convert.ToDouble(gTxt.text);
                     }
-                    softPress = g * h * m;
+                    h = Convert.ToDouble(hTxt.text);
+                    softPress = g * h * p;
                     softPressTxt.text = softPress.ToString();
                     pTxt.text = p.ToString();
                 }
@@ -2031,7 +2031,8 @@ public class Seven_two  : MonoBehaviour {
                     {
                         g = Convert.ToDouble(gTxt.text);
                     }
-                    softPress = g * h * m;
+                    h = Convert.ToDouble(hTxt.text);
+                    softPress = g * h * p;
                     softPressTxt.text = softPress.ToString();
                     mTxt.text = m.ToString();
                 }

@@ -4,14 +4,15 @@ public class StartAnimationError : MonoBehaviour
 {
     void Update()
     {
-        // This watches Seven_one.error. The calculators shown set Seven_three.error, so this only
-        // reacts to the flag of Seven_one.
-        if (Seven_one.error == true)
+        // Seven_one and Seven_two set their own flags; the other calculators set Seven_three.error.
+        if (Seven_one.error == true || Seven_two.error == true || Seven_three.error == true)
         {
             transform.GetComponent<Animation>().Play("Dissapear");
-            // Clearing the flag makes the clip play once for each error instead of restarting
+            // Clearing the flags makes the clip play once for each error instead of restarting
             // every frame.
             Seven_one.error = false;
+            Seven_two.error = false;
+            Seven_three.error = false;
         }
     }
 }
