@@ -14,22 +14,20 @@ static class Play
 {
     static Play()
     {
-        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
         PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "PhysicsSolverTests", "PlayerPrefs.txt");
         Scenes.Register();
     }
 
     /// <summary>
-    /// Loads the scene through Application.LoadLevel and lets it start; returns its script.
+    /// Loads the scene through Application.LoadLevel and lets it start.
     /// </summary>
-    public static T Load<T>(string scene) where T : Component
+    public static void Load(string scene)
     {
         CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         Application.LoadLevel(scene);
         Engine.Step();
         Engine.Step();
         Engine.log.Clear();
-        return Object.FindObjectOfType<T>();
     }
 
     /// <summary>
@@ -41,16 +39,13 @@ static class Play
         Engine.Run(0.5f);
     }
 
-    /// <summary>
-    /// The text box of that name.
-    /// </summary>
     public static InputField Box(string name)
     {
         return GameObject.Find(name).GetComponent<InputField>();
     }
 
     /// <summary>
-    /// Types the pairs of box names and texts, presses Check and reads the box.
+    /// Types the pairs of box names and texts, presses Check and reads the result box.
     /// </summary>
     public static string Check(string result, params string[] typed)
     {
@@ -60,6 +55,36 @@ static class Play
         }
         Press("Check");
         return Box(result).text;
+    }
+
+    /// <summary>
+    /// Check on a fresh scene; fails on an error panel or a logged exception.
+    /// </summary>
+    public static string Solve(string scene, string result, params string[] typed)
+    {
+        Load(scene);
+        string text = Check(result, typed);
+        Assert.Empty(Engine.log);
+        Assert.Null(GameObject.Find("IncorrectFormat(Clone)"));
+        return text;
+    }
+
+    /// <summary>
+    /// Check, then Reset: every box but g is empty, nothing is logged, and the same values give
+    /// the same result again.
+    /// </summary>
+    public static void ResetClears(string scene, string result, params string[] typed)
+    {
+        string first = Solve(scene, result, typed);
+        Press("Reset");
+        foreach (GameObject item in Engine.all)
+        {
+            InputField box = item.GetComponent<InputField>();
+            Assert.True(box == null || box.text == "" || item.name == "gTxt", item.name);
+        }
+        Assert.Empty(Engine.log);
+        Assert.Equal(first, Check(result, typed));
+        Assert.Empty(Engine.log);
     }
 
     /// <summary>
