@@ -15,7 +15,7 @@ namespace UnityEngine
         /// <summary>
         /// Game time that one frame takes.
         /// </summary>
-        public const float frameTime = 0.02f;
+        const float frameTime = 0.02f;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static bool loading;

@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.IO;
+using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityStandardAssets.CrossPlatformInput;
@@ -12,7 +13,11 @@ using Xunit;
 /// </summary>
 static class Play
 {
-    static Play()
+    /// <summary>
+    /// Runs before any test: keeps PlayerPrefs in a file of the tests' own and registers the scenes.
+    /// </summary>
+    [ModuleInitializer]
+    internal static void Start()
     {
         PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "PhysicsSolverTests", "PlayerPrefs.txt");
         Scenes.Register();
