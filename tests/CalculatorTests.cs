@@ -50,15 +50,6 @@ public class CalculatorTests
         Assert.Equal("9", Check("startlTxt", "lTxt", "3"));
     }
 
-    [Fact]
-    public void SevenOnePagesAndReset()
-    {
-        Load(SevenOne);
-        Press("To 2nd page");
-        Assert.Equal("Forward", Clip("secondPage"));
-        Assert.Equal("Back", Clip("firstPage"));
-        ResetClears(SevenOne, "timeTxt", "speedTxt", "20", "distanceTxt", "100");
-    }
 
     [Fact]
     public void SevenTwoSolvesEachGroup()
@@ -73,14 +64,6 @@ public class CalculatorTests
         Assert.Equal("0.2", Solve(SevenTwo, "h2Txt", "softPressTxt", "2000", "pTxt", "1000"));
     }
 
-    [Fact]
-    public void SevenTwoPagesAndReset()
-    {
-        Load(SevenTwo);
-        Press("To 3rd page");
-        Assert.Equal("Forward", Clip("thirdPage"));
-        ResetClears(SevenTwo, "hardPressTxt", "aTxt", "2", "bTxt", "3", "cTxt", "4", "FTxt", "12");
-    }
 
     [Fact]
     public void SevenThreeSolvesEachGroup()
@@ -96,14 +79,6 @@ public class CalculatorTests
         Assert.Equal("100", Solve(SevenThree, "EpTxt", "F3Txt", "50", "h3Txt", "2"));
     }
 
-    [Fact]
-    public void SevenThreePagesAndReset()
-    {
-        Load(SevenThree);
-        Press("To 4th page");
-        Assert.Equal("Forward", Clip("fourthPage"));
-        ResetClears(SevenThree, "ATxt", "FTxt", "50", "distanceTxt", "100");
-    }
 
     [Fact]
     public void EightOneSolvesEachGroup()
@@ -118,14 +93,6 @@ public class CalculatorTests
         Assert.Equal("25", Box("KPDTxt").text);
     }
 
-    [Fact]
-    public void EightOnePagesAndReset()
-    {
-        Load(EightOne);
-        Press("To 3rd page");
-        Assert.Equal("Forward", Clip("thirdPage"));
-        ResetClears(EightOne, "Q2Txt", "Q1Txt", "400", "ATxt", "100");
-    }
 
     [Fact]
     public void EightTwoSolvesEachGroup()
@@ -138,13 +105,20 @@ public class CalculatorTests
         Assert.Equal("6", Solve(EightTwo, "RTxt", "I2Txt", "2", "U2Txt", "12"));
     }
 
-    [Fact]
-    public void EightTwoPagesAndReset()
+
+    [Theory]
+    [InlineData(SevenOne, "To 2nd page", "secondPage", "firstPage", "timeTxt", "speedTxt", "20", "distanceTxt", "100")]
+    [InlineData(SevenTwo, "To 3rd page", "thirdPage", "secondPage", "hardPressTxt", "aTxt", "2", "bTxt", "3", "cTxt", "4", "FTxt", "12")]
+    [InlineData(SevenThree, "To 4th page", "fourthPage", "thirdPage", "ATxt", "FTxt", "50", "distanceTxt", "100")]
+    [InlineData(EightOne, "To 3rd page", "thirdPage", "secondPage", "Q2Txt", "Q1Txt", "400", "ATxt", "100")]
+    [InlineData(EightTwo, "To 2nd page", "secondPage", "firstPage", "tTxt", "ITxt", "2", "qTxt", "10")]
+    public void PageButtonsPlayTheirClipsAndResetClears(string scene, string button, string shown, string left, string result, params string[] typed)
     {
-        Load(EightTwo);
-        Press("To 2nd page");
-        Assert.Equal("Forward", Clip("secondPage"));
-        ResetClears(EightTwo, "tTxt", "ITxt", "2", "qTxt", "10");
+        Load(scene);
+        Press(button);
+        Assert.Equal("Forward", Clip(shown));
+        Assert.Equal("Back", Clip(left));
+        ResetClears(scene, result, typed);
     }
 
     [Fact]
