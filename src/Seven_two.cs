@@ -2094,6 +2094,24 @@ public class Seven_two  : MonoBehaviour {
                     error = true;
                 }
             }
+            // Pressure from density and depth: p = ρ·h2·g. Example: ρ = 1000, h2 = 0.2 gives
+            // p = 2000.
+            if (h2Txt.text != "" && pTxt.text != "" && softPressTxt.text == "")
+            {
+                if ((double.TryParse(h2Txt.text, out h2)) && (double.TryParse(pTxt.text, out p)))
+                {
+                    h2 = Convert.ToDouble(h2Txt.text);
+                    p = Convert.ToDouble(pTxt.text);
+                    g = Convert.ToDouble(gTxt.text);
+                    softPress = p * h2 * g;
+                    softPressTxt.text = softPress.ToString();
+                }
+                else
+                {
+                    Instantiate(IncorrectFormat).transform.SetParent(transform);
+                    error = true;
+                }
+            }
             if (h2Txt.text != "" && pTxt.text != p.ToString() && softPressTxt.text != "")
             {
                 if ((double.TryParse(pTxt.text, out p)))
@@ -2136,24 +2154,6 @@ public class Seven_two  : MonoBehaviour {
                     softPress = p * h2 * g;
                     softPressTxt.text = softPress.ToString();
                     gTxt.text = g.ToString();
-                }
-                else
-                {
-                    Instantiate(IncorrectFormat).transform.SetParent(transform);
-                    error = true;
-                }
-            }
-            // No field is compared with its stored value here, so this runs on every press while
-            // all three fields are filled. It recomputes the pressure from the density stored in
-            // p.
-            if (h2Txt.text != "" && pTxt.text != "" && softPressTxt.text != "")
-            {
-                if ((double.TryParse(h2Txt.text, out h2)))
-                {
-                    h2 = Convert.ToDouble(h2Txt.text);
-                    g = Convert.ToDouble(gTxt.text);
-                    softPress = p * h2 * g;
-                    softPressTxt.text = softPress.ToString();
                 }
                 else
                 {
@@ -2256,6 +2256,24 @@ public class Seven_two  : MonoBehaviour {
                     error = true;
                 }
             }
+            // Buoyant force from density and volume: Fa = ρ·V·g. Example: ρ = 1000, V = 0.002
+            // gives Fa = 20.
+            if (V3Txt.text != "" && p2Txt.text != "" && FaTxt.text == "")
+            {
+                if ((double.TryParse(V3Txt.text, out V3)) && (double.TryParse(p2Txt.text, out p2)))
+                {
+                    V3 = Convert.ToDouble(V3Txt.text);                   
+                    p2 = Convert.ToDouble(p2Txt.text);
+                    g = Convert.ToDouble(gTxt.text);
+                    Fa = p2 * V3 * g;
+                    FaTxt.text = Fa.ToString();                    
+                }
+                else
+                {
+                    Instantiate(IncorrectFormat).transform.SetParent(transform);
+                    error = true;
+                }
+            }
             if (V3Txt.text != "" && p2Txt.text != p2.ToString() && FaTxt.text != "")
             {
                 if ((double.TryParse(p2Txt.text, out p2)))
@@ -2298,24 +2316,6 @@ public class Seven_two  : MonoBehaviour {
                     Fa = p2 * V3 * g;
                     FaTxt.text = Fa.ToString();
                     gTxt.text = g.ToString();
-                }
-                else
-                {
-                    Instantiate(IncorrectFormat).transform.SetParent(transform);
-                    error = true;
-                }
-            }
-            // No field is compared with its stored value here, so the force is recomputed on every
-            // press once all three are filled. This overrides a force the pupil typed unless an
-            // earlier rule already brought them into agreement.
-            if (V3Txt.text != "" && p2Txt.text != "" && FaTxt.text != "")
-            {
-                if ((double.TryParse(V3Txt.text, out V3)))
-                {
-                    V3 = Convert.ToDouble(V3Txt.text);                   
-                    g = Convert.ToDouble(gTxt.text);
-                    Fa = p2 * V3 * g;
-                    FaTxt.text = Fa.ToString();                    
                 }
                 else
                 {

@@ -34,7 +34,7 @@ namespace UnityEngine
         /// <summary>
         /// The file the values are kept in; the host may point it elsewhere.
         /// </summary>
-        public static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "PhysicsSolver", "PlayerPrefs.txt");
+        public static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.DoNotVerify), "PhysicsSolver", "PlayerPrefs.txt");
 
         /// <summary>
         /// The saved value, or 0 when the key was never saved.

@@ -62,6 +62,8 @@ public class CalculatorTests
         Check("hTxt", "gTxt", "9.8");
         Assert.Equal("9.8", Check("gTxt", "hTxt", "0.5"));
         Assert.Equal("0.2", Solve(SevenTwo, "h2Txt", "softPressTxt", "2000", "pTxt", "1000"));
+        Assert.Equal("2000", Solve(SevenTwo, "softPressTxt", "pTxt", "1000", "h2Txt", "0.2"));
+        Assert.Equal("20", Solve(SevenTwo, "FaTxt", "p2Txt", "1000", "V3Txt", "0.002"));
     }
 
 
