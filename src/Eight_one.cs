@@ -140,13 +140,20 @@ public class Eight_one : MonoBehaviour
             //Q
             if (QkTxt.text != "" && QDTxt.text == "")
             {
-                Qk = System.Convert.ToDouble(QkTxt.text);
-                // 4.2f is a float literal that is widened to double, so the factor is about
-                // 4.19999980926514 rather than exactly 4.2. For example, Qk = 10 gives QD ≈
-                // 41.9999981. This rule only runs while QD is empty, and it does not flag bad text
-                // in the Qk field.
-                QD = Qk * 4.2f;
-                QDTxt.text = QD.ToString();
+                if (double.TryParse(QkTxt.text, out Qk))
+                {
+                    // 4.2f is a float literal that is widened to double, so the factor is about
+                    // 4.19999980926514 rather than exactly 4.2. For example, Qk = 10 gives QD ≈
+                    // 41.9999981. This rule only runs while QD is empty.
+                    QD = Qk * 4.2f;
+                    QDTxt.text = QD.ToString();
+                }
+
+                else
+                {
+                    Instantiate(IncorrectFormat).transform.SetParent(transform);
+                    Seven_three.error = true;
+                }
             }
 
             if (QDTxt.text != "" && cTxt.text != "" && t1Txt.text != "" && t2Txt.text != "" && mTxt.text == "")
@@ -433,7 +440,7 @@ public class Eight_one : MonoBehaviour
             // from the new heat. The rule pairs for l and L below follow the same pattern.
             if (QDTxt.text != QD.ToString() && qTxt.text != "" && mTxt.text != "")
             {
-                if (double.TryParse(QDTxt.text, out QD))
+                if (double.TryParse(QDTxt.text, out QD) && double.TryParse(qTxt.text, out q))
                 {
                     QD = System.Convert.ToDouble(QDTxt.text);
                     q = System.Convert.ToDouble(qTxt.text);
@@ -538,7 +545,7 @@ public class Eight_one : MonoBehaviour
 
             if (QDTxt.text != QD.ToString() && lTxt.text != "" && mTxt.text != "")
             {
-                if (double.TryParse(QDTxt.text, out QD))
+                if (double.TryParse(QDTxt.text, out QD) && double.TryParse(lTxt.text, out l))
                 {
                     QD = System.Convert.ToDouble(QDTxt.text);
                     l = System.Convert.ToDouble(lTxt.text);
@@ -754,7 +761,7 @@ public class Eight_one : MonoBehaviour
 
             if (QDTxt.text != QD.ToString() && LTxt.text != "" && mTxt.text != "")
             {
-                if (double.TryParse(QDTxt.text, out QD))
+                if (double.TryParse(QDTxt.text, out QD) && double.TryParse(LTxt.text, out L))
                 {
                     QD = System.Convert.ToDouble(QDTxt.text);
                     L = System.Convert.ToDouble(LTxt.text);
@@ -866,11 +873,11 @@ public class Eight_one : MonoBehaviour
                 }
             }
 
-            // This rule fires when Q1 was edited. It reuses the cached Q2, which holds the last
-            // value parsed or computed, not the current text of the Q2 field.
+            // This rule fires when Q1 was edited. It parses the Q2 field again, so a Q2 typed
+            // before the first Check is used rather than the cached 0.
             if (Q1Txt.text != Q1.ToString() && Q2Txt.text != "" && ATxt.text != "")
             {
-                if (double.TryParse(Q1Txt.text, out Q1))
+                if (double.TryParse(Q1Txt.text, out Q1) && double.TryParse(Q2Txt.text, out Q2))
                 {
                     if (Q1 > Q2)
                     {

@@ -98,11 +98,11 @@ public class Eight_three : MonoBehaviour
 
             // A changed field is spotted by comparing its text with the last stored value.
             // Example: n 2 and sin2 0.25 stored, sin1 edited to 0.8, so n is recomputed as 3.2.
-            // The other operand comes from the stored field and is not parsed again.
+            // The sin2 field is parsed again, so an edited sin2 is used too.
             if (sin1Txt.text != sin1.ToString() && sin2Txt.text != "" && nTxt.text != "")
             {
                 //n иперемен sin1
-                if (double.TryParse(sin1Txt.text, out sin1) == true)
+                if (double.TryParse(sin1Txt.text, out sin1) == true && double.TryParse(sin2Txt.text, out sin2) == true)
                 {
                     n = sin1 / sin2;
                     nTxt.text = n.ToString();
@@ -181,7 +181,7 @@ public class Eight_three : MonoBehaviour
 
             // Uses the same stored-text comparison as the refraction group. Here a D that differs
             // from its last value recomputes F.
-            if (FTxt.text != "" && DTxt.text != D.ToString())
+            if (FTxt.text != "" && DTxt.text != "" && DTxt.text != D.ToString())
             {
                 //F иперемен D
                 if (double.TryParse(DTxt.text, out D) == true)
@@ -196,7 +196,7 @@ public class Eight_three : MonoBehaviour
                 }
             }
 
-            if (FTxt.text != F.ToString() && DTxt.text != "")
+            if (FTxt.text != "" && FTxt.text != F.ToString() && DTxt.text != "")
             {
                 //D иперемен F
                 if (double.TryParse(FTxt.text, out F) == true)

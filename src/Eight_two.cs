@@ -140,12 +140,12 @@ public class Eight_two : MonoBehaviour
             }
 
             // The branches after this one handle an edited field. They compare the text with the
-            // last stored value and reuse the stored values of the other two fields without
-            // parsing them again.
+            // last stored value. This first one parses q again, so a q typed before the first
+            // Check is used; the others reuse the stored values of the other two fields.
             if (ITxt.text != I.ToString() && qTxt.text != "" && tTxt.text != "")
             {
                 //t iперемен I
-                if (double.TryParse(ITxt.text, out I) == true)
+                if (double.TryParse(ITxt.text, out I) == true && double.TryParse(qTxt.text, out q) == true)
                 {
                     t = q / I;
                     tTxt.text = t.ToString();
@@ -449,12 +449,12 @@ public class Eight_two : MonoBehaviour
                 }
             }
 
-            // The stored R and U2 are used without parsing them again. They are only up to date if
-            // an earlier Check set them.
+            // U2 is parsed again here, so a U2 typed before the first Check is used. The stored R
+            // and U2 in the next two rules are only up to date if an earlier rule set them.
             if (I2Txt.text != I2.ToString() && U2Txt.text != "" && RTxt.text != "")
             {
                 //R иперемен I2
-                if (double.TryParse(I2Txt.text, out I2) == true)
+                if (double.TryParse(I2Txt.text, out I2) == true && double.TryParse(U2Txt.text, out U2) == true)
                 {
                     R = U2 / I2;
                     RTxt.text = R.ToString();

@@ -663,7 +663,7 @@ public class Seven_one : MonoBehaviour
             {
                 if(Double.TryParse(gTxt.text, out g))
                 {
-                    mass =  Convert.ToDouble(massTxt.text);
+                    mass =  Convert.ToDouble(mass2Txt.text);
                     g = Convert.ToDouble(gTxt.text);
                     weight = mass * g;
                     Fтяж = weight;
@@ -748,7 +748,7 @@ public class Seven_one : MonoBehaviour
             //Объём
             if(aTxt.text != "" && bTxt.text != "" && cTxt.text != "" && volumeTxt.text == "")
             {
-                if(Double.TryParse(aTxt.text, out a) && Double.TryParse(bTxt.text, out b))
+                if(Double.TryParse(aTxt.text, out a) && Double.TryParse(bTxt.text, out b) && Double.TryParse(cTxt.text, out c))
                 {
                     a = Convert.ToDouble(aTxt.text);
                     b = Convert.ToDouble(bTxt.text);
@@ -958,7 +958,7 @@ public class Seven_one : MonoBehaviour
                 }
             }
             // The area text was edited, so b is rebuilt as area / a and the volume as a * b * c.
-            if(aTxt.text != "" && bTxt.text != "" && squareTxt.text != S.ToString())
+            if(aTxt.text != "" && bTxt.text != "" && squareTxt.text != "" && squareTxt.text != S.ToString())
             {
                 if(Double.TryParse(squareTxt.text, out S))
                 {
@@ -1471,7 +1471,7 @@ public class Seven_one : MonoBehaviour
             {
                 if(Double.TryParse(mass2Txt.text, out mass) )
                 {
-                    mass= Convert.ToDouble(massTxt.text);
+                    mass= Convert.ToDouble(mass2Txt.text);
                     density = Convert.ToDouble(densityTxt.text);
                     V = mass/density;
                     volumeTxt.text = V.ToString();
@@ -1545,7 +1545,7 @@ public class Seven_one : MonoBehaviour
             {
                 if(Double.TryParse(mass2Txt.text, out mass))
                 {
-                    mass= Convert.ToDouble(massTxt.text);
+                    mass= Convert.ToDouble(mass2Txt.text);
                     density = Convert.ToDouble(densityTxt.text);
                     g = Convert.ToDouble(gTxt.text);
                     V = mass/density;

@@ -184,7 +184,7 @@ public class Seven_three : MonoBehaviour
             // one: time = distance / speed, for example 100 / 20 = 5.
             if (speedTxt.text != "" && distanceTxt.text != "" && timeTxt.text == "")
             {
-                if (double.TryParse(speedTxt.text, out speed) == true)
+                if (double.TryParse(speedTxt.text, out speed) == true && double.TryParse(distanceTxt.text, out distance) == true)
                 {
                     speed = System.Convert.ToDouble(speedTxt.text);
                     distance = System.Convert.ToDouble(distanceTxt.text);
@@ -241,7 +241,7 @@ public class Seven_three : MonoBehaviour
             // ToString, so it does not re-trigger here.
             if (speedTxt.text != speed.ToString() && distanceTxt.text != "" && timeTxt.text != "")
             {
-                if (double.TryParse(speedTxt.text, out speed) == true)
+                if (double.TryParse(speedTxt.text, out speed) == true && double.TryParse(distanceTxt.text, out distance) == true)
                 {
                     speed = System.Convert.ToDouble(speedTxt.text);
                     distance = System.Convert.ToDouble(distanceTxt.text);
@@ -259,7 +259,7 @@ public class Seven_three : MonoBehaviour
             // and the current time.
             if (speedTxt.text != "" && distanceTxt.text != distance.ToString() && timeTxt.text != "")
             {
-                if (double.TryParse(distanceTxt.text, out distance) == true)
+                if (double.TryParse(distanceTxt.text, out distance) == true && double.TryParse(timeTxt.text, out time) == true)
                 {
                     time = System.Convert.ToDouble(timeTxt.text);
                     distance = System.Convert.ToDouble(distanceTxt.text);
@@ -278,7 +278,7 @@ public class Seven_three : MonoBehaviour
             // "5.0" for 5, counts as changed on every press.
             if (speedTxt.text != "" && distanceTxt.text != "" && timeTxt.text != time.ToString())
             {
-                if (double.TryParse(timeTxt.text, out time) == true)
+                if (double.TryParse(timeTxt.text, out time) == true && double.TryParse(speedTxt.text, out speed) == true)
                 {
                     speed = System.Convert.ToDouble(speedTxt.text);
                     time = System.Convert.ToDouble(timeTxt.text);

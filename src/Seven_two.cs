@@ -1115,9 +1115,9 @@ public class Seven_two  : MonoBehaviour {
                     error = true;
                 }
             }
-            if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != "" && aTxt.text != "" && cTxt.text != c.ToString() )
+            if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != "" && aTxt.text != "" && cTxt.text != "" && cTxt.text != c.ToString() )
             {
-                if ((double.TryParse(aTxt.text, out a)))
+                if ((double.TryParse(cTxt.text, out c)))
                 {
                     c = Convert.ToDouble(cTxt.text);
                     b = S / a;
@@ -1133,7 +1133,7 @@ public class Seven_two  : MonoBehaviour {
                 }
 
             }
-            if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != "" && aTxt.text != "" && bTxt.text != "" && VTxt.text != V.ToString())
+            if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != "" && aTxt.text != "" && bTxt.text != "" && VTxt.text != "" && VTxt.text != V.ToString())
             {
                 if ((double.TryParse(VTxt.text, out V)))
                 {
@@ -1164,7 +1164,7 @@ public class Seven_two  : MonoBehaviour {
             }
             if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != "" && aTxt.text != a.ToString() && bTxt.text != "" && VTxt.text != "")
             {
-                if ((double.TryParse(bTxt.text, out b)))
+                if ((double.TryParse(aTxt.text, out a)))
                 {
                     a = Convert.ToDouble(aTxt.text);
                     b = S / a;
@@ -1178,7 +1178,7 @@ public class Seven_two  : MonoBehaviour {
             }
             if (hardPressTxt.text != "" && FTxt.text != "" && STxt.text != S.ToString() && aTxt.text != "" && bTxt.text != "" && VTxt.text != "")
             {
-                if ((double.TryParse(bTxt.text, out b)))
+                if ((double.TryParse(STxt.text, out S)))
                 {
                     S = Convert.ToDouble(STxt.text);
                     b = S / a;
@@ -1258,7 +1258,7 @@ public class Seven_two  : MonoBehaviour {
             // g = 10, h = 0.1 gives ρ = 1000. The mass then uses the first page's volume V. None
             // of these blocks check with TryParse, so non-numeric text throws here and no error
             // panel is shown.
-            if (softPressTxt.text != softPress.ToString() && gTxt.text != "" && hTxt.text != "" && pTxt.text != "" && mTxt.text != "" && STxt.text != "")
+            if (softPressTxt.text != "" && softPressTxt.text != softPress.ToString() && gTxt.text != "" && hTxt.text != "" && pTxt.text != "" && mTxt.text != "" && STxt.text != "")
             {
                 
                 softPress = Convert.ToDouble(softPressTxt.text);
@@ -1270,7 +1270,7 @@ public class Seven_two  : MonoBehaviour {
                 mTxt.text = m.ToString();                
                 pTxt.text = p.ToString();
             }
-            if (softPressTxt.text != softPress.ToString() && gTxt.text != "" && hTxt.text != "" && pTxt.text != "")
+            if (softPressTxt.text != "" && softPressTxt.text != softPress.ToString() && gTxt.text != "" && hTxt.text != "" && pTxt.text != "")
             {
 
                 softPress = Convert.ToDouble(softPressTxt.text);

@@ -55,6 +55,7 @@ public class CalculatorTests
     public void SevenTwoSolvesEachGroup()
     {
         Assert.Equal("2", Solve(SevenTwo, "hardPressTxt", "aTxt", "2", "bTxt", "3", "cTxt", "4", "FTxt", "12"));
+        Assert.Equal("2", Solve(SevenTwo, "hardPressTxt", "aTxt", "2", "bTxt", "3", "FTxt", "12"));
         Assert.Equal("2400", Solve(SevenTwo, "softPressTxt", "V2Txt", "0.06", "mTxt", "48", "hTxt", "0.3"));
         Assert.Equal("800", Box("pTxt").text);
         Assert.Equal("3000", Check("softPressTxt", "pTxt", "1000"));
@@ -64,6 +65,7 @@ public class CalculatorTests
         Assert.Equal("0.2", Solve(SevenTwo, "h2Txt", "softPressTxt", "2000", "pTxt", "1000"));
         Assert.Equal("2000", Solve(SevenTwo, "softPressTxt", "pTxt", "1000", "h2Txt", "0.2"));
         Assert.Equal("20", Solve(SevenTwo, "FaTxt", "p2Txt", "1000", "V3Txt", "0.002"));
+        Assert.Equal("", Solve(SevenTwo, "softPressTxt", "hTxt", "0.1", "pTxt", "1000"));
     }
 
 
@@ -81,6 +83,18 @@ public class CalculatorTests
         Assert.Equal("100", Solve(SevenThree, "EpTxt", "F3Txt", "50", "h3Txt", "2"));
     }
 
+    [Theory]
+    [InlineData("speedTxt", "10", "distanceTxt", "abc")]
+    [InlineData("distanceTxt", "200", "timeTxt", "abc")]
+    [InlineData("timeTxt", "10", "speedTxt", "abc")]
+    public void SevenThreeFlagsBadTextBesideAnEditedField(params string[] typed)
+    {
+        Solve(SevenThree, "timeTxt", "speedTxt", "20", "distanceTxt", "100");
+        Check("timeTxt", typed);
+        Assert.Empty(UnityEngine.Engine.log);
+        Assert.NotNull(UnityEngine.GameObject.Find("IncorrectFormat(Clone)"));
+    }
+
 
     [Fact]
     public void EightOneSolvesEachGroup()
@@ -92,6 +106,7 @@ public class CalculatorTests
         Assert.Equal("300", Solve(EightOne, "Q2Txt", "Q1Txt", "400", "ATxt", "100"));
         Assert.Equal("250", Check("Q2Txt", "ATxt", "150"));
         Assert.Equal("400", Solve(EightOne, "Q1Txt", "Q2Txt", "300", "ATxt", "100"));
+        Assert.Equal("100", Solve(EightOne, "ATxt", "Q1Txt", "400", "Q2Txt", "300", "ATxt", "50"));
         Assert.Equal("25", Box("KPDTxt").text);
     }
 
@@ -128,6 +143,7 @@ public class CalculatorTests
     {
         Assert.Equal("2", Solve(EightThree, "nTxt", "sin1Txt", "0.5", "sin2Txt", "0.25"));
         Assert.Equal("0.5", Solve(EightThree, "FTxt", "DTxt", "2"));
+        Assert.Equal("2", Solve(EightThree, "nTxt", "sin1Txt", "0.5", "sin2Txt", "0.25", "nTxt", "3"));
         ResetClears(EightThree, "nTxt", "sin1Txt", "0.5", "sin2Txt", "0.25");
     }
 }

@@ -109,7 +109,9 @@ public class SceneTests
             new[] { "7th form - 1st topic", "speedTxt", "abc", "distanceTxt", "100" },
             new[] { "7th form - 2nd topic", "aTxt", "abc", "bTxt", "3", "cTxt", "4", "FTxt", "12" },
             new[] { "7th form - 3rd topic", "speedTxt", "abc", "distanceTxt", "100" },
+            new[] { "7th form - 3rd topic", "speedTxt", "20", "distanceTxt", "abc" },
             new[] { "8th form - 1st topic", "Q1Txt", "abc", "Q2Txt", "300" },
+            new[] { "8th form - 1st topic", "QkTxt", "abc" },
             new[] { "8th form - 2nd topic", "ITxt", "abc", "qTxt", "10" },
             new[] { "8th form - 3rd topic", "sin1Txt", "abc", "sin2Txt", "0.5" },
         };
