@@ -2168,7 +2168,7 @@ public class Seven_two  : MonoBehaviour {
             {
                 if ((double.TryParse(mmrtstTxt.text, out mmrtst)))
                 {                    
-                    pressure = mmrtst * 133.3000030517578;
+                    pressure = mmrtst * 133.3f;
                     pressureTxt.text = pressure.ToString();
                 }
                 else
@@ -2182,7 +2182,7 @@ public class Seven_two  : MonoBehaviour {
             {
                 if ((double.TryParse(pressureTxt.text, out pressure)))
                 {                    
-                    mmrtst = pressure / 133.3000030517578;
+                    mmrtst = pressure / 133.3f;
                     mmrtstTxt.text = mmrtst.ToString();
                 }
                 else
@@ -2197,7 +2197,7 @@ public class Seven_two  : MonoBehaviour {
             {
                 if ((double.TryParse(mmrtstTxt.text, out mmrtst)))
                 {
-                    pressure = mmrtst * 133.3000030517578;
+                    pressure = mmrtst * 133.3f;
                     pressureTxt.text = pressure.ToString();
                 }
                 else
@@ -2210,7 +2210,7 @@ public class Seven_two  : MonoBehaviour {
             {
                 if ((double.TryParse(pressureTxt.text, out pressure)))
                 {
-                    mmrtst = pressure / 133.3000030517578;
+                    mmrtst = pressure / 133.3f;
                     mmrtstTxt.text = mmrtst.ToString();
                 }
                 else
